@@ -2,7 +2,6 @@ using MusicZone.Data;
 using System;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Media;
 
 namespace MusicZone.VariableTemplate
 {
