@@ -1,7 +1,8 @@
 namespace MusicZone.Data
 {
     /// <summary>
-    /// A hub page tile; the prefix of its UniqueId picks its template and style. ColSpan and RowSpan size it in the grid.
+    /// A hub page tile; the prefix of its UniqueId picks its template and style. ColSpan and
+    /// RowSpan size it in the grid.
     /// </summary>
     public class HubPageDataItem
     {
